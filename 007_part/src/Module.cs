@@ -12,6 +12,8 @@ class Module
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern UInt32 _mainCRTStartup();
 
+    public static int Main() { return main(); }
+
     /// <summary>
     /// Get the string from SharedComponent and display it
     /// </summary>
@@ -19,7 +21,7 @@ class Module
     {
         Exception caughtException;
 
-        SharedComponent cls = null;
+        SharedComponent cls = new SharedComponent();
 
         caughtException = null;
         try

@@ -1,5 +1,6 @@
 internal class Module
 {
+    public static int Main() { return main(); }
     public static int main()
     {
         System.Xml.Serialization.XmlSerializer mySerializer = null;

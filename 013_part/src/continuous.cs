@@ -3,6 +3,14 @@ class CultureAndRegion
   public CultureAndRegion()
   {
   }
+
+  public static void Main(string[] args)
+  {
+    System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+    System.Globalization.RegionInfo region = System.Globalization.RegionInfo.CurrentRegion;
+    System.Console.WriteLine("Culture: {0} ({1})", culture.Name, culture.DisplayName);
+    System.Console.WriteLine("Region: {0} ({1}), currency {2}", region.Name, region.DisplayName, region.CurrencySymbol);
+  }
 }
 
 internal class Module

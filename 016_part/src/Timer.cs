@@ -3,6 +3,7 @@ using System.Timers;
 
 class Module
 {
+    public static int Main() { return main(); }
     public static int main()
     {
         WaitableTimerSample ws = null;

@@ -1,5 +1,7 @@
 internal class Module
 {
+    public const int a = 3;
+
     /// <summary>
     /// Unmanaged with PreserveSig calls native code directly and hands back its raw int result.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace TestServer {
     public abstract class Test : ITest {
-        private System.String[] GetArray() {
+        System.String[] ITest.GetArray() {
             System.String[] c = null;
             // Module.a sets the length, so it must be at least 3 or the writes at indexes 1 and 2
             // throw IndexOutOfRangeException.

@@ -1,0 +1,5 @@
+namespace TestServer {
+    public interface ITest {
+        System.String[] GetArray();
+    }
+}
