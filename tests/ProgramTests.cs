@@ -14,10 +14,10 @@ using Xunit;
 
 public class ProgramTests
 {
-    static readonly string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+    internal static readonly string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
 
     // Starts a program in a folder of the project with the given input; returns what it printed.
-    static string Run(string folder, TextReader input, Action start)
+    internal static string Run(string folder, TextReader input, Action start)
     {
         StringWriter output = new StringWriter();
         Console.SetOut(output);
