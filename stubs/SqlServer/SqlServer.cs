@@ -1,7 +1,6 @@
 // Stand-in for SQL Server, for the database programs: it listens where the Northwind setting points,
-// loads Northwind.sql from the current folder into SQLite, and answers the little of TDS that their
-// SqlClient sends, one packet each way: prelogin, login, SQL batches and sp_executesql calls with
-// int and string parameters. The SQL runs on SQLite.
+// runs Northwind.sql (from the current folder) and their SQL on SQLite, and answers the little of TDS
+// that their SqlClient sends: prelogin, login, batches and sp_executesql with int and string values.
 using System;
 using System.Configuration;
 using System.Data.SqlClient;
@@ -14,7 +13,6 @@ using Microsoft.Data.Sqlite;
 
 class SqlServer
 {
-    const string Name = "SqlServer stand-in";
     static SqliteConnection db = new SqliteConnection("Data Source=:memory:");
 
     static void Main()
@@ -52,8 +50,9 @@ class SqlServer
             else if (header[0] == 0x10)
             {
                 // The collation, then LOGINACK for TDS 7.4.
-                w.Write(new byte[] { 0xE3, 8, 0, 7, 5, 9, 4, 0xD0, 0, 0x34, 0, 0xAD, (byte)(10 + 2 * Name.Length), 0, 1, 0x74, 0, 0, 4 });
-                WriteName(w, Name);
+                string name = "SqlServer stand-in";
+                w.Write(new byte[] { 0xE3, 8, 0, 7, 5, 9, 4, 0xD0, 0, 0x34, 0, 0xAD, (byte)(10 + 2 * name.Length), 0, 1, 0x74, 0, 0, 4 });
+                WriteName(w, name);
                 w.Write(0x0A000000);
                 Done(w, 0xFD, 0, 0);
             }
@@ -72,17 +71,10 @@ class SqlServer
                     {
                         string name = new string(request.ReadChars(request.ReadByte()));
                         request.ReadByte();
-                        object value;
-                        if (request.ReadByte() == 0x26)
-                        {
-                            request.ReadBytes(2);
-                            value = request.ReadInt32();
-                        }
-                        else
-                        {
-                            request.ReadBytes(7);
-                            value = new string(request.ReadChars(request.ReadUInt16() / 2));
-                        }
+                        // INTN (0x26): size, length, int; NVARCHAR or NCHAR: size, collation, length, text.
+                        bool isInt = request.ReadByte() == 0x26;
+                        request.ReadBytes(isInt ? 2 : 7);
+                        object value = isInt ? (object)request.ReadInt32() : new string(request.ReadChars(request.ReadUInt16() / 2));
                         if (i == 0) command.CommandText = (string)value;
                         else if (i > 1) command.Parameters.AddWithValue(name, value);
                     }
@@ -98,22 +90,22 @@ class SqlServer
         }
     }
 
-    // Runs the command on SQLite and writes its rows, row count or error.
+    // Runs the command on SQLite and writes its rows (integers as INTN of size 4, all else as
+    // NVARCHAR), its row count or its error.
     static void Execute(SqliteCommand command, BinaryWriter w, byte done)
     {
-        long rows = 0;
         try
         {
             using (SqliteDataReader reader = command.ExecuteReader())
             {
-                // Integer columns go as INTN of size 4 (int), all else as NVARCHAR.
-                bool[] isInt = new bool[reader.FieldCount];
-                if (reader.FieldCount > 0)
+                int n = reader.FieldCount;
+                bool[] isInt = new bool[n];
+                if (n > 0)
                 {
                     w.Write((byte)0x81);
-                    w.Write((short)reader.FieldCount);
+                    w.Write((short)n);
                 }
-                for (int i = 0; i < reader.FieldCount; i++)
+                for (int i = 0; i < n; i++)
                 {
                     isInt[i] = reader.GetDataTypeName(i).ToLower().Contains("int");
                     w.Write(0);
@@ -121,32 +113,29 @@ class SqlServer
                     w.Write(isInt[i] ? new byte[] { 0x26, 4 } : new byte[] { 0xE7, 0x40, 0x1F, 9, 4, 0xD0, 0, 0x34 });
                     WriteName(w, reader.GetName(i));
                 }
+                long rows = 0;
                 for (; reader.Read(); rows++)
                 {
                     w.Write((byte)0xD1);
-                    for (int i = 0; i < reader.FieldCount; i++)
+                    for (int i = 0; i < n; i++)
                     {
-                        if (reader.IsDBNull(i) && isInt[i]) w.Write((byte)0);
-                        else if (reader.IsDBNull(i)) w.Write((ushort)0xFFFF);
-                        else if (isInt[i]) { w.Write((byte)4); w.Write(reader.GetInt32(i)); }
-                        else { w.Write((ushort)(2 * reader.GetString(i).Length)); w.Write(reader.GetString(i).ToCharArray()); }
+                        if (isInt[i]) w.Write((byte)4);
+                        else w.Write((short)(2 * reader.GetString(i).Length));
+                        w.Write(isInt[i] ? BitConverter.GetBytes(reader.GetInt32(i)) : Encoding.Unicode.GetBytes(reader.GetString(i)));
                     }
                 }
-                Done(w, done, 0x10, reader.FieldCount > 0 ? rows : reader.RecordsAffected);
+                Done(w, done, 0x10, n > 0 ? rows : reader.RecordsAffected);
             }
         }
         catch (SqliteException e)
         {
             w.Write((byte)0xAA);
-            w.Write((short)(14 + 2 * (e.Message.Length + Name.Length)));
+            w.Write((short)(14 + 2 * e.Message.Length));
             w.Write(e.SqliteErrorCode);
-            w.Write((byte)1);
-            w.Write((byte)16);
+            w.Write((short)0x1001);
             w.Write((short)e.Message.Length);
             w.Write(e.Message.ToCharArray());
-            WriteName(w, Name);
-            WriteName(w, "");
-            w.Write(1);
+            w.Write(new byte[6]);
             Done(w, done, 2, 0);
         }
     }
