@@ -16,10 +16,7 @@ public class HelloServer : MarshalByRefObject{
     static int mCounter;
 
     public int CountMe(){
-        Monitor.Enter(this);
-        mCounter += 1;
-        Monitor.Exit(this);
-        return mCounter;
+        return Interlocked.Increment(ref mCounter);
     }
 
 
