@@ -1,6 +1,6 @@
 internal class Module
 {
-    public const int a = 3;
+    public const int ColorCount = 3;
 
     /// <summary>
     /// Unmanaged with PreserveSig calls native code directly and hands back its raw int result.
