@@ -29,9 +29,8 @@ internal class MyType: IComparable
 
     public virtual int CompareTo(object o)
     {
-        MyType other = null;
         // Anything other than MyType throws InvalidCastException.
-        other = (MyType)o;
+        MyType other = (MyType)o;
         // Only the sign matters to callers: ages 30 and 25 give 5, so older records sort after
         // younger ones.
         int diff = this._age - other._age;
@@ -45,11 +44,8 @@ internal class MyTypeNameComparer : IComparer
 {
     public virtual int Compare(object x, object y)
     {
-        string other = null;
-        string name = null;
-        other = null;
-        name = ((MyType)x).Name;
-        other = ((MyType)y).Name;
+        string name = ((MyType)x).Name;
+        string other = ((MyType)y).Name;
         // String.CompareTo uses the current culture, so name order can differ between machines.
         int diff = name.ToString().CompareTo(other.ToString());
         return diff;

@@ -19,11 +19,8 @@ class Module
     /// </summary>
     public static int main()
     {
-        Exception caughtException;
-
         SharedComponent cls = new SharedComponent();
 
-        caughtException = null;
         try
         {
             Console.WriteLine(cls.GetInfo());
@@ -32,8 +29,7 @@ class Module
         {
             // The caught exception is printed whole, so its type and message appear in place of
             // the info text.
-            caughtException = e;
-            Console.WriteLine("\nException occurred: {0}\n", caughtException);
+            Console.WriteLine("\nException occurred: {0}\n", e);
         }
         Console.Write("\nPress Enter to exit...");
         // Blocks until Enter is pressed so the window stays open to show the output.

@@ -3,20 +3,16 @@ internal class Module
     public static int Main() { return main(); }
     public static int main()
     {
-        System.Xml.Serialization.XmlSerializer mySerializer = null;
-        System.IO.StreamReader myFileReader = null;
-        XmlSerializationHowTo.PurchaseOrder myOrder = null;
-        System.IO.StreamWriter myFileWriter = null;
-        mySerializer = new System.Xml.Serialization.XmlSerializer(
+        System.Xml.Serialization.XmlSerializer mySerializer = new System.Xml.Serialization.XmlSerializer(
             typeof(XmlSerializationHowTo.PurchaseOrder));
 
         // The relative path resolves against the current working directory, not the executable's
         // folder, so the input must sit one level above wherever the program is launched.
-        myFileReader = new System.IO.StreamReader(@"..\PurchaseOrder.xml");
-        myOrder = (XmlSerializationHowTo.PurchaseOrder)
+        System.IO.StreamReader myFileReader = new System.IO.StreamReader(@"..\PurchaseOrder.xml");
+        XmlSerializationHowTo.PurchaseOrder myOrder = (XmlSerializationHowTo.PurchaseOrder)
             mySerializer.Deserialize(myFileReader);
         myFileReader.Close();
-        myFileWriter = new System.IO.StreamWriter("PurchaseOrder2.xml");
+        System.IO.StreamWriter myFileWriter = new System.IO.StreamWriter("PurchaseOrder2.xml");
         // Writes the same object back with the same serializer.
         mySerializer.Serialize(myFileWriter, myOrder);
         myFileWriter.Close();

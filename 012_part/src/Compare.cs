@@ -40,9 +40,8 @@ class MyType : IComparable {
     
     // Define the CompareTo method for MyType.
     public virtual int CompareTo(object o) {
-        MyType temp = null;
         // Cast the object for comparison.
-        temp = (MyType)o;
+        MyType temp = (MyType)o;
         // Only the sign of the difference matters to callers: with _value 3 against 5 it gives -2,
         // so this instance orders first.
         int retval = _value - temp._value;

@@ -6,16 +6,14 @@ class Module
     public static int Main() { return main(); }
     public static int main()
     {
-        WaitableTimerSample ws = null;
-        ws = new WaitableTimerSample();
+        new WaitableTimerSample();
         return 0;
     }
 }
 public class WaitableTimerSample {
     public WaitableTimerSample()
     {
-        System.Timers.Timer t = null;
-        t = new System.Timers.Timer();
+        System.Timers.Timer t = new System.Timers.Timer();
         t.Elapsed += OnTimer;
         // Interval is in milliseconds, so this fires once per second.
         t.Interval = 1000;
