@@ -119,9 +119,17 @@ class SqlServer
                     w.Write((byte)0xD1);
                     for (int i = 0; i < n; i++)
                     {
-                        if (isInt[i]) w.Write((byte)4);
-                        else w.Write((short)(2 * reader.GetString(i).Length));
-                        w.Write(isInt[i] ? BitConverter.GetBytes(reader.GetInt32(i)) : Encoding.Unicode.GetBytes(reader.GetString(i)));
+                        if (isInt[i])
+                        {
+                            w.Write((byte)4);
+                            w.Write(reader.GetInt32(i));
+                        }
+                        else
+                        {
+                            string text = reader.GetString(i);
+                            w.Write((short)(2 * text.Length));
+                            w.Write(text.ToCharArray());
+                        }
                     }
                 }
                 Done(w, done, 0x10, n > 0 ? rows : reader.RecordsAffected);
